@@ -41,7 +41,7 @@ namespace SGActivator
 				if ( lResourceField.IsLiteral && !lResourceField.IsInitOnly )
 				{
 					// Declared inside the loop, so each click handler captures its own player.
-					MediaPlayer nPlayer = MediaPlayer.Create( this, Convert.ToInt32( lResourceField.GetRawConstantValue() ) );
+					MediaPlayer lPlayer = MediaPlayer.Create( this, Convert.ToInt32( lResourceField.GetRawConstantValue() ) );
 
 					foreach ( var lButtonResourceField in lButtonResourceFields )
 					{
@@ -59,13 +59,13 @@ namespace SGActivator
 							{
 								// Pause keeps the position, so the next press resumes where the
 								// sound stopped.
-								if ( nPlayer.IsPlaying )
+								if ( lPlayer.IsPlaying )
 								{
-									nPlayer.Pause();
+									lPlayer.Pause();
 								}
 								else 
 								{
-									nPlayer.Start();
+									lPlayer.Start();
 								}
 							};
 						}
@@ -73,7 +73,7 @@ namespace SGActivator
 
 					// Keys are raw resource field names, which are unique, so Add never sees a
 					// duplicate.
-					mMediaPlayers.Add( lResourceField.Name, nPlayer );
+					mMediaPlayers.Add( lResourceField.Name, lPlayer );
 				}
 			}
 
