@@ -85,8 +85,8 @@ namespace SGActivator
 			};
 
 			// Change language button activation
-			Button lButtonChagneLanguage = FindViewById<Button>( Resource.Id.ButtonChangeLanguage );
-			lButtonChagneLanguage.Click += OnLanguageChangeButtonPressed;
+			Button lButtonChangeLanguage = FindViewById<Button>( Resource.Id.ButtonChangeLanguage );
+			lButtonChangeLanguage.Click += OnLanguageChangeButtonPressed;
 		}
 
 		/// <summary>
